@@ -45,8 +45,8 @@ public class GUISettingss : MonoBehaviour {
 		if(Screen.width < widthLimit){
 			GUI.matrix = Matrix4x4.TRS(Vector3.zero,
 				Quaternion.AngleAxis(0,new Vector3(0,1,0)),
-				new Vector3((((float)Screen.width)/widthLimit),
-				    (((float)Screen.width)/widthLimit),1));
+				new Vector3((float)Screen.width/widthLimit,
+				    (float)Screen.width/widthLimit,1));
 			width = widthLimit;
 			height = widthLimit * Screen.height / Screen.width;
 		}else{
